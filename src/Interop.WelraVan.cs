@@ -81,6 +81,99 @@ namespace WelraVan
     }
 
     /// <summary>
+    /// The Win32 GetSystemMetrics indices under their Win32 names. The value is what the component
+    /// passes to GetSystemMetrics, so none may be renumbered.
+    /// </summary>
+    public enum xn_eSystemMetrics
+    {
+        SM_CXSCREEN = 0,
+        SM_CYSCREEN = 1,
+        SM_CXVSCROLL = 2,
+        SM_CYHSCROLL = 3,
+        SM_CYCAPTION = 4,
+        SM_CXBORDER = 5,
+        SM_CYBORDER = 6,
+        SM_CXDLGFRAME = 7,
+        SM_CYDLGFRAME = 8,
+        SM_CYVTHUMB = 9,
+        SM_CXHTHUMB = 10,
+        SM_CXICON = 11,
+        SM_CYICON = 12,
+        SM_CXCURSOR = 13,
+        SM_CYCURSOR = 14,
+        SM_CYMENU = 15,
+        SM_CXFULLSCREEN = 16,
+        SM_CYFULLSCREEN = 17,
+        SM_CYKANJIWINDOW = 18,
+        SM_MOUSEPRESENT = 19,
+        SM_CYVSCROLL = 20,
+        SM_CXHSCROLL = 21,
+        SM_DEBUG = 22,
+        SM_SWAPBUTTON = 23,
+        SM_CXMIN = 28,
+        SM_CYMIN = 29,
+        SM_CXSIZE = 30,
+        SM_CYSIZE = 31,
+        SM_CXFRAME = 32,
+        SM_CYFRAME = 33,
+        SM_CXMINTRACK = 34,
+        SM_CYMINTRACK = 35,
+        SM_CXDOUBLECLK = 36,
+        SM_CYDOUBLECLK = 37,
+        SM_CXICONSPACING = 38,
+        SM_CYICONSPACING = 39,
+        SM_MENUDROPALIGNMENT = 40,
+        SM_PENWINDOWS = 41,
+        SM_DBCSENABLED = 42,
+        SM_CMOUSEBUTTONS = 43,
+        SM_SECURE = 44,
+        SM_CXEDGE = 45,
+        SM_CYEDGE = 46,
+        SM_CXMINSPACING = 47,
+        SM_CYMINSPACING = 48,
+        SM_CXSMICON = 49,
+        SM_CYSMICON = 50,
+        SM_CYSMCAPTION = 51,
+        SM_CXSMSIZE = 52,
+        SM_CYSMSIZE = 53,
+        SM_CXMENUSIZE = 54,
+        SM_CYMENUSIZE = 55,
+        SM_ARRANGE = 56,
+        SM_CXMINIMIZED = 57,
+        SM_CYMINIMIZED = 58,
+        SM_CXMAXTRACK = 59,
+        SM_CYMAXTRACK = 60,
+        SM_CXMAXIMIZED = 61,
+        SM_CYMAXIMIZED = 62,
+        SM_NETWORK = 63,
+        SM_CLEANBOOT = 67,
+        SM_CXDRAG = 68,
+        SM_CYDRAG = 69,
+        SM_SHOWSOUNDS = 70,
+        SM_CXMENUCHECK = 71,
+        SM_CYMENUCHECK = 72,
+        SM_SLOWMACHINE = 73,
+        SM_MIDEASTENABLED = 74,
+        SM_MOUSEWHEELPRESENT = 75,
+        SM_XVIRTUALSCREEN = 76,
+        SM_YVIRTUALSCREEN = 77,
+        SM_CXVIRTUALSCREEN = 78,
+        SM_CYVIRTUALSCREEN = 79,
+        SM_CMONITORS = 80,
+        SM_SAMEDISPLAYFORMAT = 81,
+        SM_IMMENABLED = 82,
+        SM_CXFOCUSBORDER = 83,
+        SM_CYFOCUSBORDER = 84,
+        SM_TABLETPC = 86,
+        SM_MEDIACENTER = 87,
+        SM_STARTER = 88,
+        SM_SERVERR2 = 89,
+        SM_REMOTESESSION = 4096,
+        SM_SHUTTINGDOWN = 8192,
+        SM_REMOTECONTROL = 8193
+    }
+
+    /// <summary>
     /// This is the event (source) interface the library calls back through IDispatch. The DispIds
     /// identify each event, so changing them makes the library's calls land on the wrong method or
     /// none at all.
@@ -148,6 +241,30 @@ namespace WelraVan
 
     [ComVisible(false)]
     public delegate void __xnDialogs_DialogCloseEventHandler();
+
+    /// <summary>
+    /// The .NET view of __xnDialogs: one event per source method. The runtime finds the provider
+    /// that joins these events to the component's connection point through ComEventInterface.
+    /// </summary>
+    [ComEventInterface(typeof(WelraVan.__xnDialogs), typeof(WelraVan.__xnDialogs_EventProvider))]
+    [TypeLibType(TypeLibTypeFlags.FHidden)]
+    [ComVisible(false)]
+    public interface __xnDialogs_Event
+    {
+        event WelraVan.__xnDialogs_WMCommandEventHandler WMCommand;
+
+        event WelraVan.__xnDialogs_InitDialogEventHandler InitDialog;
+
+        event WelraVan.__xnDialogs_FileChangeEventHandler FileChange;
+
+        event WelraVan.__xnDialogs_FolderChangeEventHandler FolderChange;
+
+        event WelraVan.__xnDialogs_DialogOKEventHandler DialogOK;
+
+        event WelraVan.__xnDialogs_TypeChangeEventHandler TypeChange;
+
+        event WelraVan.__xnDialogs_DialogCloseEventHandler DialogClose;
+    }
 
     /// <summary>
     /// One instance is created for every subscribed handler. Exactly one of its delegate fields is
@@ -647,6 +764,14 @@ namespace WelraVan
 
     [ComVisible(false)]
     public delegate void __xnTimer_OnTimerEventHandler();
+
+    [ComEventInterface(typeof(WelraVan.__xnTimer), typeof(WelraVan.__xnTimer_EventProvider))]
+    [TypeLibType(TypeLibTypeFlags.FHidden)]
+    [ComVisible(false)]
+    public interface __xnTimer_Event
+    {
+        event WelraVan.__xnTimer_OnTimerEventHandler OnTimer;
+    }
 
     /// <summary>
     /// As with the dialog helper, one instance exists per handler, holding that handler and its
