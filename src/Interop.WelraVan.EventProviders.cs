@@ -1,8 +1,11 @@
+using System;
+using System.Runtime.InteropServices;
+
 namespace WelraVan
 {
     /// <summary>
     /// The other part of the dialog provider: the events of __xnDialogs_Event, each handed to its
-    /// add_ and remove_ method.
+    /// add_ and remove_ method, and the finalizer that Dispose invokes.
     /// </summary>
     internal sealed partial class __xnDialogs_EventProvider
     {
@@ -47,6 +50,28 @@ namespace WelraVan
             add { add_DialogClose(value); }
             remove { remove_DialogClose(value); }
         }
+
+        /// <summary>
+        /// Every sink still advised is unadvised by its cookie and the connection point released,
+        /// as the last remove does. This runs on the GC's thread too, where an exception would end
+        /// the process, so none escapes.
+        /// </summary>
+        ~__xnDialogs_EventProvider()
+        {
+            try
+            {
+                lock (this)
+                {
+                    if (m_ConnectionPoint == null) return;
+                    foreach (WelraVan.__xnDialogs_SinkHelper sh in m_aEventSinkHelpers)
+                        m_ConnectionPoint.Unadvise(sh.m_dwCookie);
+                    Marshal.ReleaseComObject(m_ConnectionPoint);
+                }
+            }
+            catch (Exception)
+            {
+            }
+        }
     }
 
     /// <summary>
@@ -58,6 +83,23 @@ namespace WelraVan
         {
             add { add_OnTimer(value); }
             remove { remove_OnTimer(value); }
+        }
+
+        ~__xnTimer_EventProvider()
+        {
+            try
+            {
+                lock (this)
+                {
+                    if (m_ConnectionPoint == null) return;
+                    foreach (WelraVan.__xnTimer_SinkHelper sh in m_aEventSinkHelpers)
+                        m_ConnectionPoint.Unadvise(sh.m_dwCookie);
+                    Marshal.ReleaseComObject(m_ConnectionPoint);
+                }
+            }
+            catch (Exception)
+            {
+            }
         }
     }
 }

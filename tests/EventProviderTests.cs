@@ -100,4 +100,25 @@ public class EventProviderTests
         events.OnTimer -= () => { };
         Assert.Equal(0, source.SinkCount);
     }
+
+    [Fact]
+    public void DisposeUnadvisesEverySink()
+    {
+        var dialogs = new xnDialogs();
+        var timer = new xnTimer();
+        var dialogEvents = Events<__xnDialogs_Event>(dialogs);
+        var timerEvents = Events<__xnTimer_Event>(timer);
+        int calls = 0;
+        dialogEvents.InitDialog += hDlg => calls++;
+        dialogEvents.DialogClose += () => calls++;
+        timerEvents.OnTimer += () => calls++;
+
+        ((IDisposable)dialogEvents).Dispose();
+        ((IDisposable)timerEvents).Dispose();
+        dialogs.InitDialog(1);
+        dialogs.DialogClose();
+        timer.OnTimer();
+
+        Assert.Equal((0, 0, 0), (calls, dialogs.SinkCount, timer.SinkCount));
+    }
 }
