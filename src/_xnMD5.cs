@@ -2,8 +2,6 @@ namespace WelraVan {
     using System;
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
-    using Microsoft.VisualBasic;
-    using Microsoft.VisualBasic.CompilerServices;
     
     
     /// <summary>
