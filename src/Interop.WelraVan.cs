@@ -379,7 +379,7 @@ namespace WelraVan
                 192});
 
             m_ConnectionPointContainer.FindConnectionPoint(ref riid, out pCP);
-            m_ConnectionPoint = (IConnectionPoint)pCP;
+            m_ConnectionPoint = pCP;
             m_aEventSinkHelpers = new ArrayList();
         }
 
@@ -816,7 +816,7 @@ namespace WelraVan
                 228});
 
             m_ConnectionPointContainer.FindConnectionPoint(ref riid, out pCP);
-            m_ConnectionPoint = (IConnectionPoint)pCP;
+            m_ConnectionPoint = pCP;
             m_aEventSinkHelpers = new ArrayList();
         }
 
