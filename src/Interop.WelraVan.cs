@@ -390,7 +390,6 @@ namespace WelraVan
         public void add_WMCommand(WelraVan.__xnDialogs_WMCommandEventHandler h)
         {
             WelraVan.__xnDialogs_SinkHelper sh;
-            int dwCookie;
             lock (this)
             {
                 // The connection point is reacquired here after the last remove has released it.
@@ -399,8 +398,7 @@ namespace WelraVan
                 sh = new WelraVan.__xnDialogs_SinkHelper();
                 // The delegate is stored only after Advise. An event that arrives in between finds
                 // it null and is skipped instead of failing.
-                m_ConnectionPoint.Advise(sh, out dwCookie);
-                sh.m_dwCookie = dwCookie;
+                m_ConnectionPoint.Advise(sh, out sh.m_dwCookie);
                 sh.m_WMCommandDelegate = h;
                 m_aEventSinkHelpers.Add(sh);
             }
@@ -448,14 +446,12 @@ namespace WelraVan
         public void add_InitDialog(WelraVan.__xnDialogs_InitDialogEventHandler h)
         {
             WelraVan.__xnDialogs_SinkHelper sh;
-            int dwCookie;
             lock (this)
             {
                 if (m_ConnectionPoint == null)
                     Init();
                 sh = new WelraVan.__xnDialogs_SinkHelper();
-                m_ConnectionPoint.Advise(sh, out dwCookie);
-                sh.m_dwCookie = dwCookie;
+                m_ConnectionPoint.Advise(sh, out sh.m_dwCookie);
                 sh.m_InitDialogDelegate = h;
                 m_aEventSinkHelpers.Add(sh);
             }
@@ -497,14 +493,12 @@ namespace WelraVan
         public void add_FileChange(WelraVan.__xnDialogs_FileChangeEventHandler h)
         {
             WelraVan.__xnDialogs_SinkHelper sh;
-            int dwCookie;
             lock (this)
             {
                 if (m_ConnectionPoint == null)
                     Init();
                 sh = new WelraVan.__xnDialogs_SinkHelper();
-                m_ConnectionPoint.Advise(sh, out dwCookie);
-                sh.m_dwCookie = dwCookie;
+                m_ConnectionPoint.Advise(sh, out sh.m_dwCookie);
                 sh.m_FileChangeDelegate = h;
                 m_aEventSinkHelpers.Add(sh);
             }
@@ -546,14 +540,12 @@ namespace WelraVan
         public void add_FolderChange(WelraVan.__xnDialogs_FolderChangeEventHandler h)
         {
             WelraVan.__xnDialogs_SinkHelper sh;
-            int dwCookie;
             lock (this)
             {
                 if (m_ConnectionPoint == null)
                     Init();
                 sh = new WelraVan.__xnDialogs_SinkHelper();
-                m_ConnectionPoint.Advise(sh, out dwCookie);
-                sh.m_dwCookie = dwCookie;
+                m_ConnectionPoint.Advise(sh, out sh.m_dwCookie);
                 sh.m_FolderChangeDelegate = h;
                 m_aEventSinkHelpers.Add(sh);
             }
@@ -595,14 +587,12 @@ namespace WelraVan
         public void add_DialogOK(WelraVan.__xnDialogs_DialogOKEventHandler h)
         {
             WelraVan.__xnDialogs_SinkHelper sh;
-            int dwCookie;
             lock (this)
             {
                 if (m_ConnectionPoint == null)
                     Init();
                 sh = new WelraVan.__xnDialogs_SinkHelper();
-                m_ConnectionPoint.Advise(sh, out dwCookie);
-                sh.m_dwCookie = dwCookie;
+                m_ConnectionPoint.Advise(sh, out sh.m_dwCookie);
                 sh.m_DialogOKDelegate = h;
                 m_aEventSinkHelpers.Add(sh);
             }
@@ -640,14 +630,12 @@ namespace WelraVan
         public void add_TypeChange(WelraVan.__xnDialogs_TypeChangeEventHandler h)
         {
             WelraVan.__xnDialogs_SinkHelper sh;
-            int dwCookie;
             lock (this)
             {
                 if (m_ConnectionPoint == null)
                     Init();
                 sh = new WelraVan.__xnDialogs_SinkHelper();
-                m_ConnectionPoint.Advise(sh, out dwCookie);
-                sh.m_dwCookie = dwCookie;
+                m_ConnectionPoint.Advise(sh, out sh.m_dwCookie);
                 sh.m_TypeChangeDelegate = h;
                 m_aEventSinkHelpers.Add(sh);
             }
@@ -685,14 +673,12 @@ namespace WelraVan
         public void add_DialogClose(WelraVan.__xnDialogs_DialogCloseEventHandler h)
         {
             WelraVan.__xnDialogs_SinkHelper sh;
-            int dwCookie;
             lock (this)
             {
                 if (m_ConnectionPoint == null)
                     Init();
                 sh = new WelraVan.__xnDialogs_SinkHelper();
-                m_ConnectionPoint.Advise(sh, out dwCookie);
-                sh.m_dwCookie = dwCookie;
+                m_ConnectionPoint.Advise(sh, out sh.m_dwCookie);
                 sh.m_DialogCloseDelegate = h;
                 m_aEventSinkHelpers.Add(sh);
             }
@@ -827,14 +813,12 @@ namespace WelraVan
         public void add_OnTimer(WelraVan.__xnTimer_OnTimerEventHandler h)
         {
             WelraVan.__xnTimer_SinkHelper sh;
-            int dwCookie;
             lock (this)
             {
                 if (m_ConnectionPoint == null)
                     Init();
                 sh = new WelraVan.__xnTimer_SinkHelper();
-                m_ConnectionPoint.Advise(sh, out dwCookie);
-                sh.m_dwCookie = dwCookie;
+                m_ConnectionPoint.Advise(sh, out sh.m_dwCookie);
                 sh.m_OnTimerDelegate = h;
                 m_aEventSinkHelpers.Add(sh);
             }
